@@ -417,7 +417,7 @@ namespace FishEyeNormalizer
 
         private void batchModeToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Form.ActiveForm.WindowState
+            this.WindowState
                = System.Windows.Forms.FormWindowState.Minimized;
             Form3 batch = new Form3();
             batch.ShowDialog();
