@@ -146,8 +146,9 @@ namespace FishEyeNormalizer
                         // exception
                         originalB = new Bitmap(oldsize.Width, oldsize.Height,
                             sourceImage.PixelFormat);
-                        originalB.SetResolution(sourceImage.HorizontalResolution,
-                            sourceImage.VerticalResolution);
+                        // A source with no resolution is taken as 96 dpi, as Windows does
+                        originalB.SetResolution(sourceImage.HorizontalResolution > 0 ? sourceImage.HorizontalResolution : 96,
+                            sourceImage.VerticalResolution > 0 ? sourceImage.VerticalResolution : 96);
                         Graphics v = Graphics.FromImage(originalB);
                         v.SmoothingMode = SmoothingMode.AntiAlias;
                         v.InterpolationMode =
