@@ -42,7 +42,8 @@ namespace FishEyeNormalizer
                     try
                     {
                         using (Image image = Image.FromFile(name))
-                        using (Bitmap correctSize = Form1.BarrelDistortion(new Bitmap(image), Settings1.Default.fixValue, autoCropCheckBox.Checked, Color.LightGray))
+                        using (Bitmap copy = new Bitmap(image))
+                        using (Bitmap correctSize = Form1.BarrelDistortion(copy, Settings1.Default.fixValue, autoCropCheckBox.Checked, Color.LightGray))
                         {
                             string output = Path.Combine(Path.GetDirectoryName(name),
                                 Path.GetFileNameWithoutExtension(name) + "_normalized" + Path.GetExtension(name));
