@@ -434,8 +434,7 @@ namespace FishEyeNormalizer
         {
             if (pictureBox1.Image != null)
             {
-                saveFileDialog.ShowDialog();
-                if (saveFileDialog.FileName != null && saveFileDialog.FileName != "")
+                if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != null && saveFileDialog.FileName != "")
                 {
                     try
                     {

@@ -73,6 +73,11 @@ namespace FishEyeNormalizer.Tests
                     Assert.Equal(Ui.Picture(form).Size, saved.Size);
                 }
 
+                // Cancelling the next save writes nothing, not even to the last file name
+                File.Delete(Path.Combine(folder, "grid.png"));
+                Ui.Click(form, "File/Save", dialog => Ui.Button(dialog, "Cancel").PerformClick());
+                Assert.False(File.Exists(Path.Combine(folder, "grid.png")));
+
                 messages.Clear();
                 Ui.Click(form, "File/Save", Ui.Choose(Path.Combine(folder, "grid.xyz")), Ui.Note(messages), Ui.Note(messages));
                 Assert.Equal(new[] { "Error: File extention not supported.", "Error: Failed to save image." }, messages);
