@@ -28,8 +28,9 @@ namespace FishEyeNormalizer
         {
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                Image img = new Bitmap(openFileDialog.FileName);
-
+                // Read from a copy in memory, so that the file is not kept locked
+                Image img = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(openFileDialog.FileName)));
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = img;
                 this.widthLabel.Text = pictureBox1.Image.Width.ToString();
                 this.heightLabel.Text = pictureBox1.Image.Height.ToString();

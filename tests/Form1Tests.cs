@@ -50,6 +50,11 @@ namespace FishEyeNormalizer.Tests
                 Assert.Equal("90", Ui.Status(form, "heightLabel"));
                 Assert.Equal("10800", Ui.Status(form, "pixelCount"));
                 Assert.Equal(path, Ui.Status(form, "fileLabel"));
+
+                // Opening another image releases the one it replaces
+                Image first = Ui.Picture(form);
+                Ui.Click(form, "File/Open", Ui.Choose(path));
+                Assert.Throws<ArgumentException>(() => first.Width);
             }
         }
 
