@@ -170,9 +170,12 @@ namespace FishEyeNormalizer
                         pixelBuffer = new byte[originalB.Width * originalB.Height
                             * (pixelSize / 8)];
 
-                        // Copy source image bytes to a buffer
-                        Marshal.Copy(originalData.Scan0, pixelBuffer, 0,
-                            pixelBuffer.Length);
+                        // Copy source image bytes to a buffer, a row at a time, as rows may be padded
+                        for (int row = 0; row < originalB.Height; row++)
+                        {
+                            Marshal.Copy(originalData.Scan0 + row * originalData.Stride, pixelBuffer,
+                                row * originalB.Width * depth, originalB.Width * depth);
+                        }
 
                         // Unlock source bitmap
                         originalB.UnlockBits(originalData);
@@ -306,13 +309,16 @@ namespace FishEyeNormalizer
                         resultData = resultB.LockBits(new Rectangle(0, 0,
                             originalB.Width, originalB.Height), ImageLockMode.WriteOnly,
                             originalB.PixelFormat);
-                        Marshal.Copy(resultBuffer, 0, resultData.Scan0,
-                            resultBuffer.Length);
+                        for (int row = 0; row < originalB.Height; row++)
+                        {
+                            Marshal.Copy(resultBuffer, row * originalB.Width * depth,
+                                resultData.Scan0 + row * resultData.Stride, originalB.Width * depth);
+                        }
                         resultB.UnlockBits(resultData);
 
                         var bitmap = new Bitmap(sourceImage.Width, sourceImage.Height,
                             originalB.PixelFormat);
-                        resultB.SetResolution(originalB.HorizontalResolution,
+                        bitmap.SetResolution(originalB.HorizontalResolution,
                             originalB.VerticalResolution);
                         Graphics m = Graphics.FromImage(bitmap);
                         m.SmoothingMode = SmoothingMode.AntiAlias;
@@ -320,7 +326,7 @@ namespace FishEyeNormalizer
                             InterpolationMode.HighQualityBicubic;
                         m.PixelOffsetMode = PixelOffsetMode.HighQuality;
                         
-                        if (autoCrop && (leftBound > 0 || topBound > 0 || rightBound < resultB.Height || bottomBound < resultB.Height))
+                        if (autoCrop && (leftBound > 0 || topBound > 0 || rightBound < resultB.Width || bottomBound < resultB.Height))
                         {
                             Rectangle boundingBox = new Rectangle(leftBound, topBound, rightBound - leftBound, bottomBound - topBound);
 
@@ -338,6 +344,8 @@ namespace FishEyeNormalizer
                         }
                         m.Dispose();
                         m = null;
+                        originalB.Dispose();
+                        resultB.Dispose();
                         resultB = null;
 
                         return bitmap;
