@@ -364,31 +364,28 @@ namespace FishEyeNormalizer
             }
         }
 
-        private static Point newPoint(Point AtualPoint, int Width, int Height, double Aplitude, bool inverse)
+        private static Point newPoint(Point point, int Width, int Height, double amplitude, bool inverse)
         {
-            Point NewPoint = AtualPoint;
-
             int pY;
             int pX;
 
-            double xform2;
-            double yform2;
-            double xform1 = yform2 = yform2 = xform2 = 0;
+            double xform1 = 0;
+            double yform2 = 0;
 
-            double k3y = Math.PI * NewPoint.X / Width;
-            double k2x = Aplitude * (((Height / 2.0) - NewPoint.Y) / (Height / 2.0));
-            double k3x = Math.PI * NewPoint.Y / Height;
-            double k2y = Aplitude * (((Width / 2.0) - NewPoint.X) / (Width / 2.0));
+            double k3y = Math.PI * point.X / Width;
+            double k2x = amplitude * (((Height / 2.0) - point.Y) / (Height / 2.0));
+            double k3x = Math.PI * point.Y / Height;
+            double k2y = amplitude * (((Width / 2.0) - point.X) / (Width / 2.0));
 
-            if (inverse == true)
+            if (inverse)
             {
                 double angleShift = -Math.PI / 2;
-                xform1 = k2x * Math.Sin(angleShift); ;
+                xform1 = k2x * Math.Sin(angleShift);
                 yform2 = k2y * Math.Sin(angleShift);
 
             }
-            pY = (int)(NewPoint.Y + xform1 + k2x * Math.Sin(k3y));
-            pX = (int)(NewPoint.X + yform2 + k2y * Math.Sin(k3x));
+            pY = (int)(point.Y + xform1 + k2x * Math.Sin(k3y));
+            pX = (int)(point.X + yform2 + k2y * Math.Sin(k3x));
 
             return new Point(pX, pY);
         }
