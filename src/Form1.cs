@@ -115,8 +115,8 @@ namespace FishEyeNormalizer
             BitmapData resultData = null;
             int mapX;
             int mapY;
-            int srcOffset;
-            int resOffset;
+            int targetOffset;
+            int offset;
 
             // Adjust factor
             double newFactor = Convert.ToDouble(factor) / Convert.ToDouble(100);
@@ -184,33 +184,33 @@ namespace FishEyeNormalizer
                         // Create destination buffer
                         resultBuffer = new byte[pixelBuffer.Length];
                         
-                        resOffset = (originalB.Width + 1) * depth;
+                        offset = (originalB.Width + 1) * depth;
                         do
                         {
                             if (pixelSize == 32)
                             {
-                                resultBuffer[resOffset++] = backgroundColor.B;
-                                resultBuffer[resOffset++] = backgroundColor.G;
-                                resultBuffer[resOffset++] = backgroundColor.R;
-                                resultBuffer[resOffset++] = backgroundColor.A;
+                                resultBuffer[offset++] = backgroundColor.B;
+                                resultBuffer[offset++] = backgroundColor.G;
+                                resultBuffer[offset++] = backgroundColor.R;
+                                resultBuffer[offset++] = backgroundColor.A;
                             }
                             if (pixelSize == 24)
                             {
-                                resultBuffer[resOffset++] = backgroundColor.B;
-                                resultBuffer[resOffset++] = backgroundColor.G;
-                                resultBuffer[resOffset++] = backgroundColor.R;
+                                resultBuffer[offset++] = backgroundColor.B;
+                                resultBuffer[offset++] = backgroundColor.G;
+                                resultBuffer[offset++] = backgroundColor.R;
                             }
                             if (pixelSize == 8)
                             {
-                                resultBuffer[resOffset++] = backgroundColor.B;
+                                resultBuffer[offset++] = backgroundColor.B;
                             }
                         }
-                        while (resOffset < pixelBuffer.Length);
+                        while (offset < pixelBuffer.Length);
 
                         // Find horizontal bounds
                         double Amplitude = 0;
                         double K3 = Math.PI / 2;
-                        for (int normX2 = 0; normX2 < originalB.Height; ++normX2)
+                        for (int row = 0; row < originalB.Height; ++row)
                         {
                             var z = originalB.Height / 2 -
                                 Amplitude * Math.Sin(K3);
@@ -219,7 +219,7 @@ namespace FishEyeNormalizer
                             {
                                 break;
                             }
-                            Amplitude = normX2;
+                            Amplitude = row;
                         }
                         Amplitude = (Amplitude-2)*(newFactor<-1 ? -1 : newFactor>1 ? 1 : newFactor);
 
@@ -228,11 +228,11 @@ namespace FishEyeNormalizer
                         int topBound = originalB.Height;
                         int rightBound = 0;
                         int bottomBound = 0;
-                        resOffset = (originalB.Width + 1) * depth;
+                        offset = (originalB.Width + 1) * depth;
                         do
                         {
-                            mapY = resOffset / depth / originalB.Width;
-                            mapX = resOffset / depth - mapY * originalB.Width;
+                            mapY = offset / depth / originalB.Width;
+                            mapX = offset / depth - mapY * originalB.Width;
 
                             Point newpoint =
                                 newPoint(new Point(mapX, mapY),
@@ -278,28 +278,28 @@ namespace FishEyeNormalizer
                                 } 
                             }
 
-                            srcOffset = (newpoint.Y *
+                            targetOffset = (newpoint.Y *
                                 originalB.Width + newpoint.X) * depth;
 
                             if (pixelSize == 32)
                             {
-                                resultBuffer[srcOffset] = pixelBuffer[resOffset++];
-                                resultBuffer[srcOffset + 1] = pixelBuffer[resOffset++];
-                                resultBuffer[srcOffset + 2] = pixelBuffer[resOffset++];
-                                resultBuffer[srcOffset + 3] = pixelBuffer[resOffset++];
+                                resultBuffer[targetOffset] = pixelBuffer[offset++];
+                                resultBuffer[targetOffset + 1] = pixelBuffer[offset++];
+                                resultBuffer[targetOffset + 2] = pixelBuffer[offset++];
+                                resultBuffer[targetOffset + 3] = pixelBuffer[offset++];
                             }
                             if (pixelSize == 24)
                             {
-                                resultBuffer[srcOffset] = pixelBuffer[resOffset++];
-                                resultBuffer[srcOffset + 1] = pixelBuffer[resOffset++];
-                                resultBuffer[srcOffset + 2] = pixelBuffer[resOffset++];
+                                resultBuffer[targetOffset] = pixelBuffer[offset++];
+                                resultBuffer[targetOffset + 1] = pixelBuffer[offset++];
+                                resultBuffer[targetOffset + 2] = pixelBuffer[offset++];
                             }
                             if (pixelSize == 8)
                             {
-                                resultBuffer[srcOffset] = pixelBuffer[resOffset++];
+                                resultBuffer[targetOffset] = pixelBuffer[offset++];
                             }
                         }
-                        while (resOffset < pixelBuffer.Length);
+                        while (offset < pixelBuffer.Length);
 
                         // Copy to result bitmap
                         resultB = new Bitmap(originalB.Width, originalB.Height,
