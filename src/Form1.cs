@@ -36,7 +36,7 @@ namespace FishEyeNormalizer
                 this.heightLabel.Text = pictureBox1.Image.Height.ToString();
                 int pixels = pictureBox1.Image.Width * pictureBox1.Image.Height;
                 this.pixelCount.Text = pixels.ToString();
-                this.fileLabel.Text = openFileDialog.FileName.ToString();
+                this.fileLabel.Text = openFileDialog.FileName;
             }
         }
 
@@ -49,7 +49,7 @@ namespace FishEyeNormalizer
                 try
                 {
                     Bitmap correctSize = new Bitmap(pictureBox1.Image);
-                    correctSize = FishEyeNormalizer.Form1.BarrelDistortion(correctSize, fixLevel, false, Color.LightGray);
+                    correctSize = BarrelDistortion(correctSize, fixLevel, false, Color.LightGray);
                     pictureBox1.Image = correctSize;
                 }
                 finally
@@ -73,7 +73,7 @@ namespace FishEyeNormalizer
                 try
                 {
                     Bitmap correctSize = new Bitmap(pictureBox1.Image);
-                    correctSize = FishEyeNormalizer.Form1.BarrelDistortion(correctSize, fixLevel, true, Color.LightGray);
+                    correctSize = BarrelDistortion(correctSize, fixLevel, true, Color.LightGray);
                     pictureBox1.Image = correctSize;
                     widthLabel.Text = pictureBox1.Image.Width.ToString();
                     heightLabel.Text = pictureBox1.Image.Height.ToString();
@@ -102,7 +102,7 @@ namespace FishEyeNormalizer
         /// </param>
         /// <returns>Barrel distortion distorted image</returns>
         public static Bitmap BarrelDistortion(Bitmap StartImage, int factor) {
-            return FishEyeNormalizer.Form1.BarrelDistortion(StartImage, factor, true, Color.Transparent);
+            return BarrelDistortion(StartImage, factor, true, Color.Transparent);
         }
 
         public static Bitmap BarrelDistortion(Bitmap sourceImage, int factor, bool autoCrop, Color backgroundColor)
@@ -119,7 +119,7 @@ namespace FishEyeNormalizer
             int offset;
 
             // Adjust factor
-            double newFactor = Convert.ToDouble(factor) / Convert.ToDouble(100);
+            double newFactor = factor / 100.0;
 
             try
             {
@@ -168,7 +168,7 @@ namespace FishEyeNormalizer
 
                         // Create buffer for reading source image
                         pixelBuffer = new byte[originalB.Width * originalB.Height
-                            * (pixelSize / 8)];
+                            * depth];
 
                         // Copy source image bytes to a buffer, a row at a time, as rows may be padded
                         for (int row = 0; row < originalB.Height; row++)
@@ -392,7 +392,7 @@ namespace FishEyeNormalizer
 
         private void gridToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            pictureBox1.Image = FishEyeNormalizer.Resource1.graph;
+            pictureBox1.Image = Resource1.graph;
             widthLabel.Text = pictureBox1.Image.Width.ToString();
             heightLabel.Text = pictureBox1.Image.Height.ToString();
             pixelCount.Text = Convert.ToString((pictureBox1.Image.Width) * (pictureBox1.Image.Height));
@@ -401,7 +401,7 @@ namespace FishEyeNormalizer
 
         private void polorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            pictureBox1.Image = FishEyeNormalizer.Resource1.polor;
+            pictureBox1.Image = Resource1.polor;
             widthLabel.Text = pictureBox1.Image.Width.ToString();
             heightLabel.Text = pictureBox1.Image.Height.ToString();
             pixelCount.Text = Convert.ToString((pictureBox1.Image.Width) * (pictureBox1.Image.Height));
