@@ -411,8 +411,8 @@ namespace FishEyeNormalizer
 
         private void settingsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form2 fb = new Form2();
-            fb.ShowDialog();
+            Form2 settings = new Form2();
+            settings.ShowDialog();
             fixLevel = Settings1.Default.fixValue;
         }
 
